@@ -213,7 +213,7 @@ namespace UnityEngine
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single, Additive }
+    public enum LoadSceneMode { Single }
 
     /// <summary>Has no scenes to open: a load prints the scene's name and which call asked for it.</summary>
     public static class SceneManager
