@@ -13,7 +13,7 @@ using UnityEngine.EventSystems;
 using UnityEngine.SceneManagement;
 
 var eventSystem = new GameObject("EventSystem");
-eventSystem.AddComponent<BaseInput>();
+eventSystem.AddComponent<StandaloneInputModule>();
 new GameObject("NanaimoLoader").AddComponent<NanaimoLoader>();
 new GameObject("MasonInput").AddComponent<MasonInput>();
 new GameObject("Concert").AddComponent<Concert_Random_Text_Script>().specialNouns = args;
@@ -71,7 +71,7 @@ void Report()
 {
     Console.WriteLine("DialogueSentence: " + ORK.Game.Variables.GetString("DialogueSentence"));
     Console.WriteLine("orbiting object: " + orbiter.transform.position);
-    Console.WriteLine($"EventSystem: BaseInput enabled {eventSystem.GetComponent<BaseInput>().enabled}, " +
+    Console.WriteLine($"EventSystem: StandaloneInputModule enabled {eventSystem.GetComponent<StandaloneInputModule>().enabled}, " +
         $"RewiredStandaloneInputModules {eventSystem.GetComponents<RewiredStandaloneInputModule>().Length}");
     var mappers = PlayerLoop.scene.Select(o => o.GetComponent<ControlMapper>()).Where(m => m != null).ToList();
     Console.WriteLine($"ControlMapper copies: {mappers.Count}" + string.Concat(mappers.Select(m => m.enabled ? ", enabled" : ", disabled")));

@@ -12,7 +12,7 @@ public class ControlMapper_UI_Setup_Script : MonoBehaviour {
     void Start () {
 
         // Turn off the Mouse Input Eventsystem component
-        GameObject.Find("EventSystem").GetComponent<UnityEngine.EventSystems.BaseInput>().enabled = false;
+        GameObject.Find("EventSystem").GetComponent<UnityEngine.EventSystems.StandaloneInputModule>().enabled = false;
         // Adds a new input module every time this runs; it depends on an object named
         // "EventSystem" being present.
         GameObject.Find("EventSystem").AddComponent<RewiredStandaloneInputModule>();

@@ -226,5 +226,5 @@ namespace UnityEngine.SceneManagement
 
 namespace UnityEngine.EventSystems
 {
-    public class BaseInput : MonoBehaviour { }
+    public class StandaloneInputModule : MonoBehaviour { }
 }

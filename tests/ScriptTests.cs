@@ -96,11 +96,11 @@ public class ScriptTests : SceneTest
     public void StartedCopyMovesUIInputToRewired()
     {
         var eventSystem = new GameObject("EventSystem");
-        eventSystem.AddComponent<BaseInput>();
+        eventSystem.AddComponent<StandaloneInputModule>();
         Spawner().SpawnControlMapper();
         PlayerLoop.Run(1);
 
-        Assert.False(eventSystem.GetComponent<BaseInput>().enabled);
+        Assert.False(eventSystem.GetComponent<StandaloneInputModule>().enabled);
         Assert.Single(eventSystem.GetComponents<RewiredStandaloneInputModule>());
         Assert.True(GameObject.Find("ControlMapper(Clone)").GetComponent<ControlMapper>().enabled);
     }
